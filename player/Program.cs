@@ -1,17 +1,19 @@
-// The start: a console player in place of Unity's. It loads MainMenu, then plays the commands typed on
+// The start: a console player in place of Unity's. It starts the ad-mediation stand-in, loads MainMenu, then plays the commands typed on
 // standard input, one a line, until input ends or the game quits.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
+using var adServer = new AdServer(Path.Combine(AppContext.BaseDirectory, "ad_settings.txt"));
 var quit = false;
 Application.quitting += () => quit = true;
-Player.Start();
+Player.Start(adServer.url);
 for (string line; !quit && (line = Console.ReadLine()) != null;)
 {
     Player.Command(line);
@@ -19,10 +21,11 @@ for (string line; !quit && (line = Console.ReadLine()) != null;)
 
 public static class Player
 {
-    public static void Start()
+    /// <summary>Starts afresh at MainMenu, its ad settings fetched from adServer.</summary>
+    public static void Start(string adServer)
     {
         Host.Reset();
-        Scenes.Register();
+        Scenes.Register(adServer);
         SceneManager.LoadScene("MainMenu");
         Host.Frame();
         Host.Frame();

@@ -7,10 +7,12 @@ public static class Scenes
 {
     static GameObject completeSound, ouchSound, completeParticle, particles, eyeParticels, lipParticles;
     static GoogleAnalyticsV4 googleAnalytics;
+    static string adServer;
 
     /// <summary>Makes the prefabs that every scene uses and registers each scene's builder.</summary>
-    public static void Register()
+    public static void Register(string adServerUrl)
     {
+        adServer = adServerUrl;
         completeSound = new GameObject("completeSound", typeof(DeactiveParticle));
         ouchSound = new GameObject("ouchSound", typeof(DeactiveParticle));
         completeParticle = Particles("completeParticle");
@@ -51,6 +53,7 @@ public static class Scenes
         menu.exitMenuAnimator = menu.exitMenu.AddComponent<Animator>();
         menu.exitYesButton = Make("Yes", false, menu.exitMenu);
         menu.exitNoButton = Make("No", false, menu.exitMenu);
+        menu.highscoreURL = adServer + "/ads_mediations.php?package=com.example.girls.rock.band";
 
         var blink = Make("Blink").AddComponent<BlinkEffect>();
         blink.onEfect = Make("BlinkOn");

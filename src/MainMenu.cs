@@ -13,7 +13,7 @@ public class MainMenu : MonoBehaviour
     private int todayDate;
 
     private string secretKey = "mySecretKey";
-    private string highscoreURL = "http://ads.example/ads_mediations.php?package=com.example.girls.rock.band";
+    public string highscoreURL = "http://ads.example/ads_mediations.php?package=com.example.girls.rock.band";
     // Start is called before the first frame update
     void Start()
     {
@@ -96,9 +96,10 @@ public class MainMenu : MonoBehaviour
     IEnumerator GetScores()
     {
         WWW priority_get = new WWW(highscoreURL);
+        PlayerPrefs.SetInt("QuitDate", todayDate);
         yield return priority_get;
 
-        // On a network error nothing is written, so the previously stored values stay in effect.
+        // On a network error no ad setting is written, so the previously stored values stay in effect.
         if (priority_get.error == null)
         {
             string[] adPriority = priority_get.text.Split(new char[] { ',' });

@@ -2,15 +2,24 @@ using System;
 using System.IO;
 using UnityEngine;
 
-/// <summary>Each test starts the player afresh at MainMenu, with what it prints captured.</summary>
+/// <summary>Each test starts the player afresh at MainMenu, with what it prints captured; the ad
+/// settings come from an ad-mediation stand-in that answers with AdSettings.</summary>
 public abstract class PlayerTest
 {
+    protected static readonly string AdSettings = Path.GetTempFileName();
+    protected static readonly AdServer Server = new AdServer(AdSettings);
     readonly StringWriter output = new StringWriter();
 
     protected PlayerTest()
     {
         Console.SetOut(output);
-        Player.Start();
+        Start("1,1,1,1");
+    }
+
+    protected static void Start(string adSettings)
+    {
+        File.WriteAllText(AdSettings, adSettings);
+        Player.Start(Server.url);
     }
 
     protected string Output => output.ToString();
