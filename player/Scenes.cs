@@ -22,6 +22,8 @@ public static class Scenes
         googleAnalytics = new GameObject("GoogleAnalytics").AddComponent<GoogleAnalyticsV4>();
         Host.Register("MainMenu", MainMenuScene);
         Host.Register("Selection", SelectionScene);
+        Host.Register("SpaScene1", SpaScene);
+        Host.Register("SpaScene2", SpaScene);
     }
 
     static GameObject Particles(string name) =>
@@ -33,6 +35,13 @@ public static class Scenes
         go.SetActive(active);
         go.transform.parent = parent?.transform;
         return go;
+    }
+
+    static Animator Animated(string name, bool running = true, string tag = "Untagged")
+    {
+        var animator = Make(name, tag: tag).AddComponent<Animator>();
+        animator.enabled = running;
+        return animator;
     }
 
     static void Analytics()
@@ -75,6 +84,84 @@ public static class Scenes
         selection.levelOne = Make("Level1").AddComponent<Image>();
         selection.levelTwo = Make("Level2").AddComponent<Image>();
         selection.nextButton = Make("Next");
+        Analytics();
+    }
+
+    /// <summary>Each tool meets what its script checks: the soap and shower meet the spots, the remover
+    /// (tag Pimple) the pimples, the tweezers the hairs, the eye roller the dark circles, and the scrub
+    /// and shower the face.</summary>
+    static void SpaScene()
+    {
+        var spa = Make("SpaController").AddComponent<SpaController>();
+        var controller = Make("Controller").AddComponent<Controller>();
+        spa.obj = controller;
+        spa.completeSound = completeSound;
+        spa.ouchSound = ouchSound;
+        controller.spaControllerObjects = spa;
+        controller.completeParticle = completeParticle;
+        spa.myCanvas = new GameObject("Canvas", typeof(RectTransform), typeof(Canvas)).GetComponent<Canvas>();
+
+        spa.soapAnimator = Animated("SoapButton");
+        spa.showerAnimator = Animated("ShowerButton");
+        spa.towelAnimator = Animated("TowelButton");
+        spa.pimpleRemoverAnimation = Animated("RemoverButton");
+        spa.scrubAnimator = Animated("ScrubButton");
+        spa.pulkerAnimator = Animated("TweezersButton");
+        spa.eyeRollerAnimator = Animated("EyeRollerButton");
+        spa.cucumberAnimator = Animated("CucumberButton");
+        spa.lotionAnimator = Animated("LotionButton");
+        spa.steamAnimator = Animated("SteamButton");
+
+        spa.soapUseInGame = Make("Soap", tag: "Soap");
+        spa.showerUseInGame = Make("Shower", tag: "Shower");
+        spa.towelUseInGame = Make("Towel");
+        spa.pimpleRemoverUseInGame = Make("Remover", tag: "Pimple");
+        spa.scrubUseInGame = Make("Scrub", tag: "Scrub");
+        spa.pulkerUseInGame = Make("Tweezers");
+        var tweezers = spa.pulkerUseInGame.AddComponent<PulkerCollidier>();
+        tweezers.pulker = spa.pulkerUseInGame.AddComponent<Image>();
+        tweezers.pick = new Sprite { name = "pick" };
+        tweezers.unpick = new Sprite { name = "unpick" };
+        tweezers.spaObject = spa;
+        spa.eyeRollerUseInGame = Make("EyeRoller");
+        spa.eyeRollerUseInGame.AddComponent<RemoveDark>();
+        spa.lotionInGameAnimator = Animated("Lotion");
+        spa.lotionInGame = spa.lotionInGameAnimator.gameObject;
+        spa.lotionMaskAnimator = Animated("Mask");
+        spa.steamUseInGame = Make("Steam");
+
+        controller.dust = Animated("Dust", false).gameObject;
+        spa.waterDropAnimation = Animated("WaterDrops", false);
+        controller.waterDrops = spa.waterDropAnimation.gameObject;
+        spa.darkCircleAniamtor = Animated("DarkCircles", false, "Dark");
+
+        spa.waterParticles = new GameObject[39];
+        for (int i = 0; i < spa.waterParticles.Length; i++)
+        {
+            spa.waterParticles[i] = Make("Spot" + (i + 1));
+            spa.waterParticles[i].AddComponent<WaterCOntroller>().objects = controller;
+            spa.waterParticles[i].AddComponent<Image>().enabled = false;
+            spa.waterParticles[i].AddComponent<BoxCollider2D>();
+        }
+        spa.eyeBrowHair = new GameObject[10];
+        for (int i = 0; i < spa.eyeBrowHair.Length; i++)
+        {
+            spa.eyeBrowHair[i] = Make("Hair" + (i + 1), tag: "Hair");
+            spa.eyeBrowHair[i].AddComponent<BoxCollider2D>();
+            spa.eyeBrowHair[i].AddComponent<Rigidbody2D>();
+        }
+        spa.cucumber = new[] { Animated("Cucumber1").gameObject, Animated("Cucumber2").gameObject };
+        for (int i = 1; i <= 6; i++)
+        {
+            Make("Pimple" + i).AddComponent<PimpleCollider>().spaControllerObjects = spa;
+        }
+
+        var face = Make("Face").AddComponent<ScrubCollider>();
+        face.scrub = Animated("ScrubFoam", false).gameObject;
+        face.obj = controller;
+        face.spaObject = spa;
+        face.finishObject = new[] { Make("FaceBefore") };
+        face.NextObject = new[] { Make("FaceAfter") };
         Analytics();
     }
 }
