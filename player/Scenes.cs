@@ -24,6 +24,10 @@ public static class Scenes
         Host.Register("Selection", SelectionScene);
         Host.Register("SpaScene1", SpaScene);
         Host.Register("SpaScene2", SpaScene);
+        Host.Register("MakeUpScene1", MakeupScene);
+        Host.Register("MakeUpScene2", MakeupScene);
+        Host.Register("NailDecoration", NailScene);
+        Host.Register("DressUpScene", DressUpScene);
     }
 
     static GameObject Particles(string name) =>
@@ -42,6 +46,17 @@ public static class Scenes
         var animator = Make(name, tag: tag).AddComponent<Animator>();
         animator.enabled = running;
         return animator;
+    }
+
+    /// <summary>Looks name1 to nameCount, hidden but for the first where firstShown.</summary>
+    static GameObject[] Looks(string name, int count, bool firstShown = false, GameObject parent = null)
+    {
+        var looks = new GameObject[count];
+        for (int i = 0; i < count; i++)
+        {
+            looks[i] = Make(name + (i + 1), firstShown && i == 0, parent);
+        }
+        return looks;
     }
 
     static void Analytics()
@@ -162,6 +177,64 @@ public static class Scenes
         face.spaObject = spa;
         face.finishObject = new[] { Make("FaceBefore") };
         face.NextObject = new[] { Make("FaceAfter") };
+        Analytics();
+    }
+
+    static void MakeupScene()
+    {
+        var makeup = Make("MakeupController").AddComponent<MakeupController>();
+        makeup.lens = Looks("Lens", 8);
+        makeup.chickShader = Looks("Blush", 8);
+        makeup.lipStick = Looks("Lipstick", 8);
+        makeup.eyeShader = Looks("EyeShadow", 8);
+        makeup.completeSound = new AudioClip { name = "complete" };
+        makeup.eyeParticels = new[] { eyeParticels };
+        makeup.lipParticles = lipParticles;
+        Analytics();
+    }
+
+    static void NailScene()
+    {
+        var nails = Make("NailDecorationController").AddComponent<NailDecorationController>();
+        nails.nailPolisGroup = Make("PolishGroup");
+        nails.textureGroup = Make("TextureGroup");
+        nails.ringGroup = Make("RingGroup");
+        nails.tatooGroup = Make("TattooGroup");
+        nails.nailPolis = Looks("Polish", 8, parent: nails.nailPolisGroup);
+        nails.textureForNails = Looks("Texture", 14, parent: nails.textureGroup);
+        nails.rings = Looks("Ring", 8, parent: nails.ringGroup);
+        nails.tatoo = Looks("Tattoo", 8, parent: nails.tatooGroup);
+        nails.nextButton = Make("Next");
+        nails.particles = particles;
+        Analytics();
+    }
+
+    /// <summary>EndScene sits on the photo frame's Home and Rate Us buttons.</summary>
+    static void DressUpScene()
+    {
+        var dressUp = Make("DressUpController").AddComponent<DressUpController>();
+        dressUp.lens = Looks("Lens", 8);
+        dressUp.chickShader = Looks("Blush", 8);
+        dressUp.lipStick = Looks("Lipstick", 8);
+        dressUp.eyeShader = Looks("EyeShadow", 8);
+        dressUp.hairs = Looks("Hair", 5, true);
+        dressUp.shoe = Looks("Shoe", 6, true);
+        dressUp.dress = Looks("Dress", 7, true);
+        dressUp.completeSound = new AudioClip { name = "complete" };
+        dressUp.captureSound = new AudioClip { name = "capture" };
+        dressUp.buttons = new[] { Make("HairButton"), Make("ShoeButton"), Make("DressButton") };
+        dressUp.frame = Make("Frame");
+        dressUp.camera = Make("Camera");
+        dressUp.sound = Make("Sound");
+        dressUp.particles = particles;
+        dressUp.homeButton = Make("Home");
+        dressUp.rateUsButton = Make("RateUs");
+        foreach (var button in new[] { dressUp.homeButton, dressUp.rateUsButton })
+        {
+            var end = button.AddComponent<EndScene>();
+            end.homeButton = dressUp.homeButton;
+            end.rateUsButton = dressUp.rateUsButton;
+        }
         Analytics();
     }
 }
