@@ -1,5 +1,6 @@
-// The start: a console player in place of Unity's. It starts the ad-mediation stand-in, loads MainMenu, then plays the commands typed on
-// standard input, one a line, until input ends or the game quits.
+// The start: a console player in place of Unity's. It starts the ad-mediation stand-in, loads
+// MainMenu, then plays the commands typed on standard input, one a line, until input ends or the
+// game quits.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -26,7 +27,13 @@ public static class Player
     {
         Host.Reset();
         Scenes.Register(adServer);
-        SceneManager.LoadScene("MainMenu");
+        Load("MainMenu");
+    }
+
+    /// <summary>Loads the scene at the end of a frame, then gives it a frame so that its scripts start.</summary>
+    public static void Load(string scene)
+    {
+        SceneManager.LoadScene(scene);
         Host.Frame();
         Host.Frame();
     }

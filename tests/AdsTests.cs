@@ -52,6 +52,6 @@ public class AdsTests : PlayerTest
     {
         Start(answer);
         Do("wait 0.1", "click MainMenu.Play", "click SelectionScreen.Level1", "click SelectionScreen.NextButton");
-        Assert.Equal(shown ? 2 : 0, Output.Split("ad: Chartboost interstitial at Default").Length - 1);
+        Assert.Equal(shown ? 2 : 0, Count("ad: Chartboost interstitial at Default"));
     }
 }

@@ -19,7 +19,7 @@ public class MakeoverTests : PlayerTest
     [InlineData("EyeShader", "EyeShadow", "eyeParticels")]
     public void EachMakeupButtonCyclesEightLooksWithASoundAndSparkles(string button, string look, string sparkles)
     {
-        Load("MakeUpScene1");
+        Player.Load("MakeUpScene1");
         Assert.Contains("analytics: screen MakeUpScene1", Output);
         Assert.Equal(0, Shown(look, 8));
         for (int press = 1; press <= 8; press++)
@@ -34,7 +34,7 @@ public class MakeoverTests : PlayerTest
     [Fact]
     public void NailNextAndBackStepThroughTheGroupsAndTheFourthNextLoadsDressUp()
     {
-        Load("NailDecoration");
+        Player.Load("NailDecoration");
         Assert.Contains("analytics: screen NailDecoration", Output);
         var groups = new[] { "PolishGroup", "TextureGroup", "RingGroup", "TattooGroup" };
         string Group() => string.Join(",", groups.Where(Active));
@@ -63,7 +63,7 @@ public class MakeoverTests : PlayerTest
     [InlineData("Tatoo", "Tattoo", 8)]
     public void EachNailPickShowsTheOnePickedAndHidesTheRest(string button, string look, int count)
     {
-        Load("NailDecoration");
+        Player.Load("NailDecoration");
         for (int i = count; i >= 1; i--)
         {
             Do($"click NailDecorationController.{button}{i}");
@@ -75,7 +75,7 @@ public class MakeoverTests : PlayerTest
     [Fact]
     public void MakeupNextSavesThePicksThatDressUpShows()
     {
-        Load("MakeUpScene1");
+        Player.Load("MakeUpScene1");
         Do("click MakeupController.EyeLens", "click MakeupController.EyeLens", "click MakeupController.EyeLens", "click MakeupController.Blusher");
         Do(Enumerable.Repeat("click MakeupController.EyeShader", 9).ToArray());
         Do("click MakeupController.NextButton");
@@ -91,7 +91,7 @@ public class MakeoverTests : PlayerTest
     [InlineData("Dress", "Dress", 7)]
     public void HairShoeAndDressCycleTheirLooks(string button, string look, int count)
     {
-        Load("DressUpScene");
+        Player.Load("DressUpScene");
         Assert.Equal(1, Shown(look, count));
         for (int press = 1; press <= count; press++)
         {
@@ -104,7 +104,7 @@ public class MakeoverTests : PlayerTest
     [Fact]
     public void CameraShowsThePhotoFrameWhoseHomeLoadsMainMenuAndRateUsOpensTheStore()
     {
-        Load("DressUpScene");
+        Player.Load("DressUpScene");
         Assert.False(Active("Frame"));
         Do("click DressUpController.CameraButton");
         Assert.Contains("sound: capture", Output);
@@ -119,7 +119,7 @@ public class MakeoverTests : PlayerTest
     [Fact]
     public void EndScenesHomeAndRateUsDoTheSame()
     {
-        Load("DressUpScene");
+        Player.Load("DressUpScene");
         Do("click DressUpController.CameraButton", "click EndScene.RateUsButton");
         Assert.Contains("open: https://play.google.com/store/apps/details?id=com.example.girls.", Output);
         Do("click EndScene.HomeButton");

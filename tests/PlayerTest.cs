@@ -32,14 +32,6 @@ public abstract class PlayerTest
         }
     }
 
-    /// <summary>Loads a scene as the one before it would, and lets its scripts start.</summary>
-    protected static void Load(string scene)
-    {
-        UnityEngine.SceneManagement.SceneManager.LoadScene(scene);
-        Host.Frame();
-        Host.Frame();
-    }
-
     protected int Count(string printed) => Output.Split(printed).Length - 1;
 
     protected static bool Active(string name) => Player.Find(name).activeInHierarchy;

@@ -182,12 +182,12 @@ public class SpaTests : PlayerTest
         Start("1,1,1,1");
         Do("click MainMenu.Play", "click SelectionScreen." + level, "click SelectionScreen.NextButton");
         PlayTo(9);
-        var ads = Output.Split("ad: Chartboost interstitial").Length;
+        var ads = Count("ad: Chartboost interstitial");
         Do("click SpaController.SteamButton", "wait 4.9");
         Assert.True(Active("Steam"));
         Do("wait 0.2");
         Assert.Equal(makeup, SceneManager.GetActiveScene().name);
-        Assert.Equal(ads + 1, Output.Split("ad: Chartboost interstitial").Length);
+        Assert.Equal(ads + 1, Count("ad: Chartboost interstitial"));
     }
 
     [Fact]
