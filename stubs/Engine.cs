@@ -64,7 +64,10 @@ namespace UnityEngine
         public void SetActive(bool value)
         {
             active = value;
-            Host.WakeAll();
+            if (value)
+            {
+                Host.WakeAll();
+            }
         }
 
         public T AddComponent<T>() where T : Component, new()
