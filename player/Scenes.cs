@@ -103,7 +103,7 @@ public static class Scenes
     }
 
     /// <summary>Each tool meets what its script checks: the soap and shower meet the spots, the remover
-    /// (tag Pimple) the pimples, the tweezers the hairs, the eye roller the dark circles, and the scrub
+    /// the pimples, the tweezers the hairs, the eye roller the dark circles, and the scrub
     /// and shower the face.</summary>
     static void SpaScene()
     {
@@ -130,7 +130,8 @@ public static class Scenes
         spa.soapUseInGame = Make("Soap", tag: "Soap");
         spa.showerUseInGame = Make("Shower", tag: "Shower");
         spa.towelUseInGame = Make("Towel");
-        spa.pimpleRemoverUseInGame = Make("Remover", tag: "Pimple");
+        spa.pimpleRemoverUseInGame = Make("Remover");
+        spa.pimpleRemoverUseInGame.AddComponent<PimpleCollider>().spaControllerObjects = spa;
         spa.scrubUseInGame = Make("Scrub", tag: "Scrub");
         spa.pulkerUseInGame = Make("Tweezers");
         var tweezers = spa.pulkerUseInGame.AddComponent<PulkerCollidier>();
@@ -168,7 +169,7 @@ public static class Scenes
         spa.cucumber = new[] { Animated("Cucumber1").gameObject, Animated("Cucumber2").gameObject };
         for (int i = 1; i <= 6; i++)
         {
-            Make("Pimple" + i).AddComponent<PimpleCollider>().spaControllerObjects = spa;
+            Make("Pimple" + i, tag: "Pimple");
         }
 
         var face = Make("Face").AddComponent<ScrubCollider>();

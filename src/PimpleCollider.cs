@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Sits on the tool; each touch of a "Pimple" hides this object and counts one toward the spa
+/// Sits on the tool; each touch of a "Pimple" hides that pimple and counts one toward the spa
 /// total.
 /// </summary>
 public class PimpleCollider : MonoBehaviour
@@ -12,8 +12,8 @@ public class PimpleCollider : MonoBehaviour
     {
         if (other.transform.tag == "Pimple")
         {
-            // Hiding this object stops more collisions from it, so each one counts only once.
-            gameObject.SetActive(false);
+            // Hiding the pimple stops more collisions with it, so each one counts only once.
+            other.transform.gameObject.SetActive(false);
             spaControllerObjects.pimpleCounter++;
             // Spawns the sound prefab so it can play on its own.
             Instantiate(spaControllerObjects.ouchSound);

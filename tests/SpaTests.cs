@@ -96,6 +96,7 @@ public class SpaTests : PlayerTest
         PlayTo(3);
         Do("click SpaController.PimpleRemoverButton", "touch Remover Pimple1", "touch Remover Pimple2",
            "touch Remover Pimple3", "touch Remover Pimple4", "touch Remover Pimple5");
+        Assert.True(Active("Remover"));
         Assert.False(Spa.scrubButtonPressable);
         Do("touch Remover Pimple6");
         Assert.True(Spa.scrubButtonPressable);
