@@ -77,7 +77,7 @@ public static class Scenes
         menu.exitMenuAnimator = menu.exitMenu.AddComponent<Animator>();
         menu.exitYesButton = Make("Yes", false, menu.exitMenu);
         menu.exitNoButton = Make("No", false, menu.exitMenu);
-        menu.highscoreURL = adServer + "/ads_mediations.php?package=com.example.girls.rock.band";
+        menu.adSettingsURL = adServer + "/ads_mediations.php?package=com.example.girls.rock.band";
 
         var blink = Make("Blink").AddComponent<BlinkEffect>();
         blink.onEfect = Make("BlinkOn");

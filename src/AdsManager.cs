@@ -8,7 +8,7 @@ public class AdsManager
 {
     /// <summary>
     /// Shows the interstitial that every scene caches at CBLocation.Default and caches the next one,
-    /// only while the stored ChartBoostIn (written by MainMenu.GetScores) is 1.
+    /// only while the stored ChartBoostIn (written by MainMenu.GetAdSettings) is 1.
     /// </summary>
     public static void ShowGameStateAd(eGameStates gameState)
     {

@@ -13,7 +13,7 @@ public class MainMenu : MonoBehaviour
     private int todayDate;
 
     private string secretKey = "mySecretKey";
-    public string highscoreURL = "http://ads.example/ads_mediations.php?package=com.example.girls.rock.band";
+    public string adSettingsURL = "http://ads.example/ads_mediations.php?package=com.example.girls.rock.band";
     // Start is called before the first frame update
     void Start()
     {
@@ -60,7 +60,7 @@ public class MainMenu : MonoBehaviour
         // QuitDate reads 0, so the fetch runs.
         if (todayDate > PlayerPrefs.GetInt("QuitDate"))
         {
-            StartCoroutine(GetScores());
+            StartCoroutine(GetAdSettings());
         }
     }
 
@@ -93,9 +93,9 @@ public class MainMenu : MonoBehaviour
     /// 0; otherwise one containing "1" stores 1. Anything else stores 1 for AdMobIn and UnityVideo
     /// and 0 for both Chartboost keys. "0" is checked first, so "10" stores 0.
     /// </summary>
-    IEnumerator GetScores()
+    IEnumerator GetAdSettings()
     {
-        WWW priority_get = new WWW(highscoreURL);
+        WWW priority_get = new WWW(adSettingsURL);
         PlayerPrefs.SetInt("QuitDate", todayDate);
         yield return priority_get;
 

@@ -13,7 +13,7 @@ public class AdsTests : PlayerTest
     [Theory]
     [InlineData("0,1,1,0", new[] { 0, 1, 1, 0 })]
     [InlineData("10,x,x,x", new[] { 0, 0, 1, 0 })]
-    public void FetchedSettingsAreStoredByGetScoresRules(string answer, int[] stored)
+    public void FetchedSettingsAreStoredByGetAdSettingsRules(string answer, int[] stored)
     {
         Start(answer);
         Do("wait 0.1");
@@ -38,7 +38,7 @@ public class AdsTests : PlayerTest
         Do("wait 0.1");
         var closed = new AdServer(AdSettings);
         closed.Dispose();
-        Player.Find("MainMenu").GetComponent<MainMenu>().highscoreURL = closed.url;
+        Player.Find("MainMenu").GetComponent<MainMenu>().adSettingsURL = closed.url;
         PlayerPrefs.SetInt("QuitDate", 20000101);
         Do("wait 0.1");
         Assert.Equal(new[] { 0, 1, 1, 0 }, Stored());
