@@ -5,15 +5,15 @@ using UnityEngine.UI;
 public class FeatherController : MonoBehaviour
 {
     public GameObject[] feathers;
-    private Vector3[] tempPos;
+    private Vector3[] startPositions;
     // Start is called before the first frame update
     void Start()
     {
         // Records each feather's starting position once, at the same index as in feathers.
-        tempPos = new Vector3[feathers.Length];
+        startPositions = new Vector3[feathers.Length];
         for(int a=0;a<feathers.Length;a++)
         {
-            tempPos[a] = feathers[a].transform.position;
+            startPositions[a] = feathers[a].transform.position;
         }
     }
 
@@ -30,7 +30,7 @@ public class FeatherController : MonoBehaviour
         {
             for (int a = 0; a < feathers.Length; a++)
             {
-                feathers[a].transform.position = tempPos[a];
+                feathers[a].transform.position = startPositions[a];
             }
         }
     }
