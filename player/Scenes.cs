@@ -77,7 +77,7 @@ public static class Scenes
         menu.exitMenuAnimator = menu.exitMenu.AddComponent<Animator>();
         menu.exitYesButton = Make("Yes", false, menu.exitMenu);
         menu.exitNoButton = Make("No", false, menu.exitMenu);
-        menu.adSettingsURL = adServer + "/ads_mediations.php?package=com.example.girls.rock.band";
+        menu.adSettingsURL = adServer + new System.Uri(menu.adSettingsURL).PathAndQuery;
 
         var blink = Make("Blink").AddComponent<BlinkEffect>();
         blink.onEfect = Make("BlinkOn");
